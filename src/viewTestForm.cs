@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 
 using ProgrammablePowerSupply.PowerSimLib;

@@ -1,0 +1,94 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ProgrammablePowerSupply.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: through its start code, its controls and
+    /// the handlers their clicks and timers reach.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>
+        /// The main window as Program builds it from a fresh settings file, shown.
+        /// </summary>
+        public static ViewTestForm StartProgram(string portName)
+        {
+            string settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            PowerSimLib.ProgrammablePowerSupplyInfo info = Program.LoadSettings(settings);
+            info.PortName = portName;
+            info.Interval = 50;
+            info.SequencingDataPath = Path.ChangeExtension(settings, ".sequence.xml");
+            ViewTestForm form = Program.Start(info);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static void Close(ViewTestForm form)
+        {
+            form.Info.Driver.Stop();
+            form.Dispose();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls a form's timer or event handler as its timer or event would.
+        /// </summary>
+        public static void Raise(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        public static void Click(object owner, string button)
+        {
+            Field<Button>(owner, button).PerformClick();
+        }
+
+        public static void WaitUntil(Func<bool> condition, int milliseconds = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, "timed out waiting");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Answers the next modal window that opens while the caller waits on one, such as a
+        /// dialog, with answer.
+        /// </summary>
+        public static void WhenShown(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (shown == null)
+                    return;
+                timer.Dispose();
+                answer(shown);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The controls of a window, at every depth.
+        /// </summary>
+        public static Control[] Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
+        }
+    }
+}

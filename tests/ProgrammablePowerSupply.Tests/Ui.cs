@@ -15,15 +15,17 @@ namespace ProgrammablePowerSupply.Tests
     public static class Ui
     {
         /// <summary>
-        /// The main window as Program builds it from a fresh settings file, shown.
+        /// The main window as Program builds it from the settings file (a new one by default) on
+        /// portName, shown.
         /// </summary>
-        public static ViewTestForm StartProgram(string portName)
+        public static ViewTestForm StartProgram(string portName, string settings = null)
         {
-            string settings = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            settings = settings ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             PowerSimLib.ProgrammablePowerSupplyInfo info = Program.LoadSettings(settings);
             info.PortName = portName;
             info.Interval = 50;
-            info.SequencingDataPath = Path.ChangeExtension(settings, ".sequence.xml");
+            if (!File.Exists(settings))
+                info.SequencingDataPath = Path.ChangeExtension(settings, ".sequence.xml");
             ViewTestForm form = Program.Start(info);
             form.Show();
             Application.DoEvents();

@@ -18,14 +18,43 @@ namespace DevExpress.XtraGrid
         public Padding Margin { get; set; }
     }
 
+    /// <summary>
+    /// Shows the rows of its DataSource, reloaded when the list changes; a cell the user edits is
+    /// written back to its row, and a row the user adds is added to the list. The grid binds the
+    /// list itself, since Mono's DataGridView shows bound rows late and adds a new row twice.
+    /// </summary>
     public class GridControl : DataGridView, ISupportInitialize
     {
         public GridControl()
         {
-            AutoGenerateColumns = false;
             EmbeddedNavigator = new EmbeddedNavigator();
             RepositoryItems = new List<RepositoryItem>();
             ViewCollection = new List<BaseView>();
+            CellValueChanged += (sender, e) =>
+            {
+                if (!syncing && e.RowIndex >= 0 && Rows[e.RowIndex].Tag != null)
+                    Store(Rows[e.RowIndex]);
+            };
+            UserAddedRow += OnUserAddedRow;
+            UserDeletingRow += (sender, e) => Sync(() => list.Remove(e.Row.Tag));
+        }
+
+        public new object DataSource
+        {
+            get
+            {
+                return dataSource;
+            }
+            set
+            {
+                if (list != null)
+                    list.ListChanged -= OnListChanged;
+                dataSource = value;
+                list = ListBindingHelper.GetList(value) as IBindingList;
+                if (list != null)
+                    list.ListChanged += OnListChanged;
+                Reload();
+            }
         }
 
         public BaseView MainView { get; set; }
@@ -34,6 +63,11 @@ namespace DevExpress.XtraGrid
         public bool UseEmbeddedNavigator { get; set; }
         public List<BaseView> ViewCollection { get; private set; }
 
+        /// <summary>
+        /// Raised with the index of a row the user added, once it stands in the list.
+        /// </summary>
+        internal event Action<int> RowAddedByUser;
+
         void ISupportInitialize.BeginInit()
         {
         }
@@ -41,6 +75,101 @@ namespace DevExpress.XtraGrid
         void ISupportInitialize.EndInit()
         {
         }
+
+        internal void Reload()
+        {
+            Sync(() =>
+            {
+                Rows.Clear();
+                if (list == null)
+                    return;
+                foreach (object item in list)
+                {
+                    DataGridViewRow row = Rows[Rows.Add()];
+                    row.Tag = item;
+                    Show(row);
+                }
+            });
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!syncing)
+                Reload();
+        }
+
+        private void OnUserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            // e.Row is the grid's row for new records; the row the user added stands above it.
+            // Mono raises this also when the row for new records is entered.
+            if (e.Row.Index < 1 || Rows[e.Row.Index - 1].Tag != null)
+                return;
+            DataGridViewRow row = Rows[e.Row.Index - 1];
+            Sync(() => row.Tag = list.AddNew());
+            if (RowAddedByUser != null)
+                RowAddedByUser(row.Index);
+            Store(row);
+            Sync(() => ((IEditableObject)row.Tag).EndEdit());
+        }
+
+        /// <summary>
+        /// Writes the row's cells to its item; a value the item refuses is shown as it was.
+        /// </summary>
+        private void Store(DataGridViewRow row)
+        {
+            try
+            {
+                Sync(() =>
+                {
+                    foreach (DataGridViewColumn column in Columns)
+                    {
+                        object value = row.Cells[column.Index].Value;
+                        if (value != null)
+                            Property(row, column).SetValue(row.Tag, "".Equals(value) ? DBNull.Value : value);
+                    }
+                });
+            }
+            catch (Exception)
+            {
+            }
+            Show(row);
+        }
+
+        private void Show(DataGridViewRow row)
+        {
+            Sync(() =>
+            {
+                foreach (DataGridViewColumn column in Columns)
+                    row.Cells[column.Index].Value = Property(row, column).GetValue(row.Tag);
+            });
+        }
+
+        private static PropertyDescriptor Property(DataGridViewRow row, DataGridViewColumn column)
+        {
+            return TypeDescriptor.GetProperties(row.Tag)[column.DataPropertyName];
+        }
+
+        /// <summary>
+        /// Runs change without reacting to the list and cell events it causes.
+        /// </summary>
+        private void Sync(Action change)
+        {
+            bool outer = !syncing;
+            syncing = true;
+            try
+            {
+                change();
+            }
+            finally
+            {
+                if (outer)
+                    syncing = false;
+            }
+        }
+
+        private object dataSource;
+        private IBindingList list;
+        private bool syncing;
     }
 }
 
@@ -111,7 +240,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 gridControl = value;
-                gridControl.UserAddedRow += OnUserAddedRow;
+                gridControl.RowAddedByUser += rowHandle =>
+                {
+                    if (InitNewRow != null)
+                        InitNewRow(this, new InitNewRowEventArgs(rowHandle));
+                };
             }
         }
 
@@ -131,13 +264,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRow(int rowHandle)
         {
-            return gridControl.Rows[rowHandle].DataBoundItem;
+            return gridControl.Rows[rowHandle].Tag;
         }
 
         public void RefreshData()
         {
-            if (gridControl.BindingContext != null && gridControl.DataSource != null)
-                ((CurrencyManager)gridControl.BindingContext[gridControl.DataSource]).Refresh();
+            gridControl.Reload();
         }
 
         public void BeginInit()
@@ -156,13 +288,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 shown.HeaderText = column.Caption;
                 gridControl.Columns.Add(shown);
             }
-        }
-
-        private void OnUserAddedRow(object sender, DataGridViewRowEventArgs e)
-        {
-            // e.Row is the grid's row for new records; the row the user added stands above it.
-            if (InitNewRow != null)
-                InitNewRow(this, new InitNewRowEventArgs(e.Row.Index - 1));
+            gridControl.Reload();
         }
 
         private GridControl gridControl;

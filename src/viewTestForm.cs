@@ -1567,14 +1567,19 @@ namespace ProgrammablePowerSupply
             {
                 if (Info.EngineStatue == EngineStatus.Running)
                     return;
+                // A paused run resumes in its own runner, at the step after the pause.
+                if (Info.EngineStatue == EngineStatus.Suspend)
+                {
+                    Info.EngineStatue = EngineStatus.Running;
+                    return;
+                }
                 // get reps
                 if (Info.SequencingRepetitions == 0 &&
                   Info.EngineStatue != EngineStatus.Suspend)
                 // Show the dialog
                 {
-                    // The dialog is sized from the steps saved by the previous run, not from the
-                    // rows now in the grid.
-                    RepetitionDialog dlg = new RepetitionDialog(Info.SequencingSteps.Count);
+                    // The dialog offers the steps now in the grid.
+                    RepetitionDialog dlg = new RepetitionDialog(SaveSteps().Count);
                     dlg.Repetitions = 1;
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
@@ -1604,7 +1609,7 @@ namespace ProgrammablePowerSupply
                     {
                         // Resumes at the later of the chosen first step and the index saved at
                         // pause. SequenceStart is 1-based, hence the -1. SequenceLast goes back to
-                        // 0 only in AbortSequence.
+                        // 0 when a pass completes and in AbortSequence.
                         int j = Math.Max(Info.SequenceStart-1, Info.SequenceLast);
                         
                         // SequenceEnd is an exclusive bound on the 0-based index, so it names the
@@ -1687,6 +1692,7 @@ namespace ProgrammablePowerSupply
                         else
                         {
                             --Info.SequencingRepetitions;
+                            Info.SequenceLast = 0;
                         }
                     }
 
@@ -2039,6 +2045,10 @@ namespace ProgrammablePowerSupply
         private void gridViewSequence_InitNewRow(object sender,
                       DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
+            // A new row gets the step after the highest in the table.
+            object last = dt.Compute("Max(Step)", string.Empty);
+            DataRowView row = gridViewSequence.GetRow(e.RowHandle) as DataRowView;
+            row["Step"] = last == DBNull.Value ? 1 : Convert.ToInt32(last) + 1;
         }
     }
   

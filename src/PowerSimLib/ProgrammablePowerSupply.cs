@@ -256,7 +256,7 @@ namespace ProgrammablePowerSupply.PowerSimLib
         private int rate = 9600;       //Default bit rate            
         private int interval = 200;
         private bool running = false;   
-        private int sequencingRepetitions = 1;
+        private int sequencingRepetitions = 0;
         private List<SequenceStep> steps = new List<SequenceStep>();
         private int splitterPosition1 = 760;
         private int splitterPosition2 = 380;

@@ -69,9 +69,9 @@ namespace ProgrammablePowerSupply.Tests
 
         /// <summary>
         /// Answers the next modal window that opens while the caller waits on one, such as a
-        /// dialog, with answer.
+        /// dialog, with answer. Disposing the result withdraws it.
         /// </summary>
-        public static void WhenShown(Action<Form> answer)
+        public static IDisposable WhenShown(Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -83,6 +83,7 @@ namespace ProgrammablePowerSupply.Tests
                 answer(shown);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>

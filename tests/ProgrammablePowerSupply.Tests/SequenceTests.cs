@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using ProgrammablePowerSupply.Dialogs;
+using ProgrammablePowerSupply.PowerSimLib;
+using Xunit;
+
+namespace ProgrammablePowerSupply.Tests
+{
+    /// <summary>
+    /// Sequences run from the Sequence menu, with the supply stand-in behind the driver.
+    /// </summary>
+    public class SequenceTests
+    {
+        static void Menu(ViewTestForm form, string item)
+        {
+            ToolStripMenuItem sequence = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
+            sequence.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+        }
+
+        /// <summary>
+        /// Sequence -> Run, answering the dialog; returns the last step it offered.
+        /// </summary>
+        static int Run(ViewTestForm form, int repetitions, int first, int last)
+        {
+            int offered = 0;
+            Ui.WhenShown(shown =>
+            {
+                RepetitionDialog dialog = (RepetitionDialog)shown;
+                offered = dialog.MaxP;
+                dialog.Repetitions = repetitions;
+                Ui.Field<NumericUpDown>(dialog, "numericMinP").Value = first;
+                Ui.Field<NumericUpDown>(dialog, "numericMaxP").Value = last;
+                Ui.Click(dialog, "buttonOK");
+            });
+            Menu(form, "&Run");
+            return offered;
+        }
+
+        static void WaitUntilStopped(ViewTestForm form)
+        {
+            Ui.WaitUntil(() => form.Info.EngineStatue == EngineStatus.Stopped, 20000);
+        }
+
+        /// <summary>
+        /// The set values that reached the supply, in order.
+        /// </summary>
+        static List<string> SetValues(SupplyStandIn supply)
+        {
+            return supply.Commands.Where(c => c.StartsWith("VSET") || c.StartsWith("ISET")).ToList();
+        }
+
+        static List<string> Step(int u1, double i1, int u2, double i2)
+        {
+            return new List<string> { "VSET1:" + u1 + ".000", "ISET1:" + i1.ToString("0.000"), "VSET2:" + u2 + ".000", "ISET2:" + i2.ToString("0.000") };
+        }
+
+        static ViewTestForm StartWithSteps(SupplyStandIn supply, double duration)
+        {
+            ViewTestForm form = Ui.StartProgram(supply.PortName);
+            form.SequencingDataTable.Rows.Add(1, 1.0, 0.1, 2.0, 0.2, duration);
+            form.SequencingDataTable.Rows.Add(2, 3.0, 0.3, 4.0, 0.4, duration);
+            form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, duration);
+            return form;
+        }
+
+        [Fact]
+        public void RunSendsTheChosenStepsForEachRepetition()
+        {
+            using (SupplyStandIn supply = new SupplyStandIn())
+            {
+                ViewTestForm form = StartWithSteps(supply, 0.2);
+                try
+                {
+                    int offered = Run(form, 2, 2, 3);
+                    WaitUntilStopped(form);
+
+                    Assert.Equal(3, offered);
+                    List<string> pass = Step(3, 0.3, 4, 0.4).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                    Assert.Equal(pass.Concat(pass), SetValues(supply));
+                    Assert.Equal(0, form.Info.SequencingRepetitions);
+                    TextBox messages = Ui.Field<ConsoleView>(form, "consoleView2").textBox;
+                    Ui.WaitUntil(() => messages.Text.Contains("SequenceRunning Step: 3"));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void PauseThenRunResumesTheSameRunAtTheNextStep()
+        {
+            using (SupplyStandIn supply = new SupplyStandIn())
+            {
+                ViewTestForm form = StartWithSteps(supply, 0.4);
+                try
+                {
+                    Run(form, 2, 1, 3);
+                    Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
+                    Menu(form, "&Pause");
+                    Ui.WaitUntil(() => form.Info.SequenceLast == 2);
+                    int sent = SetValues(supply).Count;
+                    System.Threading.Thread.Sleep(600);
+                    Assert.Equal(sent, SetValues(supply).Count);
+
+                    bool asked = false;
+                    using (Ui.WhenShown(dialog => { asked = true; dialog.Close(); }))
+                    {
+                        Menu(form, "&Run");
+                        WaitUntilStopped(form);
+                    }
+
+                    Assert.False(asked);
+                    List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                    Assert.Equal(pass.Concat(pass), SetValues(supply));
+                    Assert.Equal(0, form.Info.SequencingRepetitions);
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void AbortThenRunStartsAgainAtTheFirstChosenStep()
+        {
+            using (SupplyStandIn supply = new SupplyStandIn())
+            {
+                ViewTestForm form = StartWithSteps(supply, 0.3);
+                try
+                {
+                    Run(form, 3, 1, 3);
+                    Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
+                    Menu(form, "&Abort");
+                    Ui.WaitUntil(() => form.Info.SequencingRepetitions == 0);
+                    int sent = SetValues(supply).Count;
+
+                    Run(form, 1, 1, 3);
+                    WaitUntilStopped(form);
+
+                    List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                    Assert.Equal(pass, SetValues(supply).Skip(sent));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void RowWithAnEmptyCellIsSkippedAndAVoltageOfMinusOneLeavesItsChannelUnsent()
+        {
+            using (SupplyStandIn supply = new SupplyStandIn())
+            {
+                ViewTestForm form = Ui.StartProgram(supply.PortName);
+                try
+                {
+                    form.SequencingDataTable.Rows.Add(1, -1.0, 0.1, 2.0, 0.2, 0.1);
+                    form.SequencingDataTable.Rows.Add(2, DBNull.Value, 0.3, 4.0, 0.4, 0.1);
+                    form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, 0.1);
+
+                    Assert.Equal(2, Run(form, 1, 1, 2));
+                    WaitUntilStopped(form);
+
+                    Assert.Equal(new[] { "VSET2:2.000", "ISET2:0.200" }.Concat(Step(5, 0.5, 6, 0.6)), SetValues(supply));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void RowTheUserAddsGetsTheNextStep()
+        {
+            ViewTestForm form = Ui.StartProgram("/nonexistent/tty");
+            try
+            {
+                form.SequencingDataTable.Rows.Add(1, 1.0, 0.1, 2.0, 0.2, 1.0);
+                form.SequencingDataTable.Rows.Add(4, 3.0, 0.3, 4.0, 0.4, 1.0);
+                GridControl grid = Ui.Field<GridControl>(form, "gridControl2");
+
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "7";
+                grid.EndEdit();
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Application.DoEvents();
+
+                Assert.Equal(3, form.SequencingDataTable.Rows.Count);
+                Assert.Equal(5, form.SequencingDataTable.Rows[2]["Step"]);
+                Assert.Equal(7.0, form.SequencingDataTable.Rows[2]["Uset1(V)"]);
+            }
+            finally
+            {
+                Ui.Close(form);
+            }
+        }
+    }
+}

@@ -178,6 +178,27 @@ namespace ProgrammablePowerSupply.Tests
         }
 
         [Fact]
+        public void WhileTrackingEachStepSendsChannelOneOnly()
+        {
+            using (SupplyStandIn supply = new SupplyStandIn("--tracking parallel"))
+            {
+                ViewTestForm form = StartWithSteps(supply, 0.1);
+                try
+                {
+                    Ui.WaitUntil(() => form.Info.PARA);
+                    Run(form, 1, 1, 2);
+                    WaitUntilStopped(form);
+
+                    Assert.Equal(new[] { "VSET1:1.000", "ISET1:0.100", "VSET1:3.000", "ISET1:0.300" }, SetValues(supply));
+                }
+                finally
+                {
+                    Ui.Close(form);
+                }
+            }
+        }
+
+        [Fact]
         public void RowTheUserAddsGetsTheNextStep()
         {
             ViewTestForm form = Ui.StartProgram("/nonexistent/tty");

@@ -86,15 +86,17 @@ namespace ProgrammablePowerSupply.Tests
             }
         }
 
-        [Fact]
-        public void InSeriesTrackingChannelTwosSetButtonsSendChannelOne()
+        [Theory]
+        [InlineData("series", "SER")]
+        [InlineData("parallel", "PARA")]
+        public void WhileTrackingTheStatusShowsItAndChannelTwosSetButtonsSendChannelOne(string tracking, string status)
         {
-            using (SupplyStandIn supply = new SupplyStandIn("--tracking series"))
+            using (SupplyStandIn supply = new SupplyStandIn("--tracking " + tracking))
             {
                 ViewTestForm form = Ui.StartProgram(supply.PortName);
                 try
                 {
-                    WaitForGauge(form, "dGStatus", "SER");
+                    WaitForGauge(form, "dGStatus", status);
                     Type(form, "spVoltage2", "7");
                     Ui.Click(form, "btnVSET2");
 

@@ -17,24 +17,16 @@ namespace ProgrammablePowerSupply.Tests
         [Fact]
         public void StartBuildsTheWindowOverTwoDevicesAStartedDriverAndTheSequenceTable()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
-                {
-                    Assert.Equal(2, form.Info.Devices.Count);
-                    Assert.True(form.Info.Driver.Running);
-                    Assert.True(form.Info.Driver.IsOpen);
-                    Assert.Equal(new[] { "Step", "Uset1(V)", "Iset1(A)", "Uset2(V)", "Iset2(A)", "Duration(s)" },
-                        form.SequencingDataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                    ToolStripMenuItem sequence = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
-                    Assert.Equal(new[] { "&Run", "&Pause", "&Abort" }, sequence.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Assert.Equal(2, form.Info.Devices.Count);
+                Assert.True(form.Info.Driver.Running);
+                Assert.True(form.Info.Driver.IsOpen);
+                Assert.Equal(new[] { "Step", "Uset1(V)", "Iset1(A)", "Uset2(V)", "Iset2(A)", "Duration(s)" },
+                    form.SequencingDataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                ToolStripMenuItem sequence = (ToolStripMenuItem)form.MainMenuStrip.Items[0];
+                Assert.Equal(new[] { "&Run", "&Pause", "&Abort" }, sequence.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            });
         }
 
         [Fact]

@@ -57,145 +57,107 @@ namespace ProgrammablePowerSupply.Tests
             return new List<string> { "VSET1:" + u1 + ".000", "ISET1:" + i1.ToString("0.000"), "VSET2:" + u2 + ".000", "ISET2:" + i2.ToString("0.000") };
         }
 
-        static ViewTestForm StartWithSteps(SupplyStandIn supply, double duration)
+        static void AddSteps(ViewTestForm form, double duration)
         {
-            ViewTestForm form = Ui.StartProgram(supply.PortName);
             form.SequencingDataTable.Rows.Add(1, 1.0, 0.1, 2.0, 0.2, duration);
             form.SequencingDataTable.Rows.Add(2, 3.0, 0.3, 4.0, 0.4, duration);
             form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, duration);
-            return form;
         }
 
         [Fact]
         public void RunSendsTheChosenStepsForEachRepetition()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = StartWithSteps(supply, 0.2);
-                try
-                {
-                    int offered = Run(form, 2, 2, 3);
-                    WaitUntilStopped(form);
+                AddSteps(form, 0.2);
+                int offered = Run(form, 2, 2, 3);
+                WaitUntilStopped(form);
 
-                    Assert.Equal(3, offered);
-                    List<string> pass = Step(3, 0.3, 4, 0.4).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                    Assert.Equal(pass.Concat(pass), SetValues(supply));
-                    Assert.Equal(0, form.Info.SequencingRepetitions);
-                    TextBox messages = Ui.Field<ConsoleView>(form, "consoleView2").textBox;
-                    Ui.WaitUntil(() => messages.Text.Contains("SequenceRunning Step: 3"));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Assert.Equal(3, offered);
+                List<string> pass = Step(3, 0.3, 4, 0.4).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                Assert.Equal(pass.Concat(pass), SetValues(supply));
+                Assert.Equal(0, form.Info.SequencingRepetitions);
+                TextBox messages = Ui.Field<ConsoleView>(form, "consoleView2").textBox;
+                Ui.WaitUntil(() => messages.Text.Contains("SequenceRunning Step: 3"));
+            });
         }
 
         [Fact]
         public void PauseThenRunResumesTheSameRunAtTheNextStep()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = StartWithSteps(supply, 0.4);
-                try
-                {
-                    Run(form, 2, 1, 3);
-                    Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
-                    Menu(form, "&Pause");
-                    Ui.WaitUntil(() => form.Info.SequenceLast == 2);
-                    int sent = SetValues(supply).Count;
-                    System.Threading.Thread.Sleep(600);
-                    Assert.Equal(sent, SetValues(supply).Count);
+                AddSteps(form, 0.4);
+                Run(form, 2, 1, 3);
+                Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
+                Menu(form, "&Pause");
+                Ui.WaitUntil(() => form.Info.SequenceLast == 2);
+                int sent = SetValues(supply).Count;
+                System.Threading.Thread.Sleep(600);
+                Assert.Equal(sent, SetValues(supply).Count);
 
-                    bool asked = false;
-                    using (Ui.WhenShown(dialog => { asked = true; dialog.Close(); }))
-                    {
-                        Menu(form, "&Run");
-                        WaitUntilStopped(form);
-                    }
-
-                    Assert.False(asked);
-                    List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                    Assert.Equal(pass.Concat(pass), SetValues(supply));
-                    Assert.Equal(0, form.Info.SequencingRepetitions);
-                }
-                finally
+                bool asked = false;
+                using (Ui.WhenShown(dialog => { asked = true; dialog.Close(); }))
                 {
-                    Ui.Close(form);
+                    Menu(form, "&Run");
+                    WaitUntilStopped(form);
                 }
-            }
+
+                Assert.False(asked);
+                List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                Assert.Equal(pass.Concat(pass), SetValues(supply));
+                Assert.Equal(0, form.Info.SequencingRepetitions);
+            });
         }
 
         [Fact]
         public void AbortThenRunStartsAgainAtTheFirstChosenStep()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = StartWithSteps(supply, 0.3);
-                try
-                {
-                    Run(form, 3, 1, 3);
-                    Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
-                    Menu(form, "&Abort");
-                    Ui.WaitUntil(() => form.Info.SequencingRepetitions == 0);
-                    int sent = SetValues(supply).Count;
+                AddSteps(form, 0.3);
+                Run(form, 3, 1, 3);
+                Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
+                Menu(form, "&Abort");
+                Ui.WaitUntil(() => form.Info.SequencingRepetitions == 0);
+                int sent = SetValues(supply).Count;
 
-                    Run(form, 1, 1, 3);
-                    WaitUntilStopped(form);
+                Run(form, 1, 1, 3);
+                WaitUntilStopped(form);
 
-                    List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                    Assert.Equal(pass, SetValues(supply).Skip(sent));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                Assert.Equal(pass, SetValues(supply).Skip(sent));
+            });
         }
 
         [Fact]
         public void RowWithAnEmptyCellIsSkippedAndAVoltageOfMinusOneLeavesItsChannelUnsent()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
-                {
-                    form.SequencingDataTable.Rows.Add(1, -1.0, 0.1, 2.0, 0.2, 0.1);
-                    form.SequencingDataTable.Rows.Add(2, DBNull.Value, 0.3, 4.0, 0.4, 0.1);
-                    form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, 0.1);
+                form.SequencingDataTable.Rows.Add(1, -1.0, 0.1, 2.0, 0.2, 0.1);
+                form.SequencingDataTable.Rows.Add(2, DBNull.Value, 0.3, 4.0, 0.4, 0.1);
+                form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, 0.1);
 
-                    Assert.Equal(2, Run(form, 1, 1, 2));
-                    WaitUntilStopped(form);
+                Assert.Equal(2, Run(form, 1, 1, 2));
+                WaitUntilStopped(form);
 
-                    Assert.Equal(new[] { "VSET2:2.000", "ISET2:0.200" }.Concat(Step(5, 0.5, 6, 0.6)), SetValues(supply));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Assert.Equal(new[] { "VSET2:2.000", "ISET2:0.200" }.Concat(Step(5, 0.5, 6, 0.6)), SetValues(supply));
+            });
         }
 
         [Fact]
         public void WhileTrackingEachStepSendsChannelOneOnly()
         {
-            using (SupplyStandIn supply = new SupplyStandIn("--tracking parallel"))
+            Ui.WithProgram("--tracking parallel", (form, supply) =>
             {
-                ViewTestForm form = StartWithSteps(supply, 0.1);
-                try
-                {
-                    Ui.WaitUntil(() => form.Info.PARA);
-                    Run(form, 1, 1, 2);
-                    WaitUntilStopped(form);
+                AddSteps(form, 0.1);
+                Ui.WaitUntil(() => form.Info.PARA);
+                Run(form, 1, 1, 2);
+                WaitUntilStopped(form);
 
-                    Assert.Equal(new[] { "VSET1:1.000", "ISET1:0.100", "VSET1:3.000", "ISET1:0.300" }, SetValues(supply));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Assert.Equal(new[] { "VSET1:1.000", "ISET1:0.100", "VSET1:3.000", "ISET1:0.300" }, SetValues(supply));
+            });
         }
 
         [Fact]

@@ -46,44 +46,36 @@ namespace ProgrammablePowerSupply.Tests
         [Fact]
         public void SetButtonsReachTheChannelsAndTheGaugesShowTheirReadingsAndMode()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
-                {
-                    Type(form, "spVoltage1", "5");
-                    Ui.Click(form, "btnVSET1");
-                    Type(form, "spCurrent1", "1");
-                    Ui.Click(form, "btnISET1");
-                    Ui.Raise(form, "timerRefresh_Tick");
-                    Ui.Click(form, "btnOutput");
-                    WaitForGauge(form, "dGVoltage1", "5.00");
-                    Assert.Equal("0.500", Gauge(form, "dGCurrent1"));
-                    Assert.Equal("5.00", Gauge(form, "dgSetVoltage1"));
-                    Assert.Equal(1, Lamp(form, "stateIndicatorCV01"));
-                    Assert.Equal(0, Lamp(form, "stateIndicatorCC01"));
+                Type(form, "spVoltage1", "5");
+                Ui.Click(form, "btnVSET1");
+                Type(form, "spCurrent1", "1");
+                Ui.Click(form, "btnISET1");
+                Ui.Raise(form, "timerRefresh_Tick");
+                Ui.Click(form, "btnOutput");
+                WaitForGauge(form, "dGVoltage1", "5.00");
+                Assert.Equal("0.500", Gauge(form, "dGCurrent1"));
+                Assert.Equal("5.00", Gauge(form, "dgSetVoltage1"));
+                Assert.Equal(1, Lamp(form, "stateIndicatorCV01"));
+                Assert.Equal(0, Lamp(form, "stateIndicatorCC01"));
 
-                    Type(form, "spCurrent1", "0.2");
-                    Ui.Click(form, "btnISET1");
-                    WaitForGauge(form, "dGCurrent1", "0.200");
-                    Assert.Equal("2.00", Gauge(form, "dGVoltage1"));
-                    Assert.Equal(0, Lamp(form, "stateIndicatorCV01"));
-                    Assert.Equal(1, Lamp(form, "stateIndicatorCC01"));
+                Type(form, "spCurrent1", "0.2");
+                Ui.Click(form, "btnISET1");
+                WaitForGauge(form, "dGCurrent1", "0.200");
+                Assert.Equal("2.00", Gauge(form, "dGVoltage1"));
+                Assert.Equal(0, Lamp(form, "stateIndicatorCV01"));
+                Assert.Equal(1, Lamp(form, "stateIndicatorCC01"));
 
-                    Type(form, "spVoltage2", "12.5");
-                    Ui.Click(form, "btnVSET2");
-                    Type(form, "spCurrent2", "2");
-                    Ui.Click(form, "btnISET2");
-                    WaitForGauge(form, "dGVoltage2", "12.50");
-                    Assert.Equal("1.250", Gauge(form, "dGCurrent2"));
-                    Assert.Contains("VSET2:12.500", supply.Commands);
-                    Assert.Equal("isolated", Gauge(form, "dGStatus"));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Type(form, "spVoltage2", "12.5");
+                Ui.Click(form, "btnVSET2");
+                Type(form, "spCurrent2", "2");
+                Ui.Click(form, "btnISET2");
+                WaitForGauge(form, "dGVoltage2", "12.50");
+                Assert.Equal("1.250", Gauge(form, "dGCurrent2"));
+                Assert.Contains("VSET2:12.500", supply.Commands);
+                Assert.Equal("isolated", Gauge(form, "dGStatus"));
+            });
         }
 
         [Theory]
@@ -91,79 +83,55 @@ namespace ProgrammablePowerSupply.Tests
         [InlineData("parallel", "PARA")]
         public void WhileTrackingTheStatusShowsItAndChannelTwosSetButtonsSendChannelOne(string tracking, string status)
         {
-            using (SupplyStandIn supply = new SupplyStandIn("--tracking " + tracking))
+            Ui.WithProgram("--tracking " + tracking, (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
-                {
-                    WaitForGauge(form, "dGStatus", status);
-                    Type(form, "spVoltage2", "7");
-                    Ui.Click(form, "btnVSET2");
+                WaitForGauge(form, "dGStatus", status);
+                Type(form, "spVoltage2", "7");
+                Ui.Click(form, "btnVSET2");
 
-                    Ui.WaitUntil(() => supply.Commands.Contains("VSET1:7.000"));
-                    Assert.DoesNotContain(supply.Commands, c => c.StartsWith("VSET2"));
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                Ui.WaitUntil(() => supply.Commands.Contains("VSET1:7.000"));
+                Assert.DoesNotContain(supply.Commands, c => c.StartsWith("VSET2"));
+            });
         }
 
         [Fact]
         public void OutputButtonTurnsTheOutputOnAndOff()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
+                Button output = Ui.Field<Button>(form, "btnOutput");
+                Ui.WaitUntil(() =>
                 {
-                    Button output = Ui.Field<Button>(form, "btnOutput");
-                    Ui.WaitUntil(() =>
-                    {
-                        Ui.Raise(form, "timerRefresh_Tick");
-                        return output.Text == "Output Off";
-                    });
+                    Ui.Raise(form, "timerRefresh_Tick");
+                    return output.Text == "Output Off";
+                });
 
-                    output.PerformClick();
-                    Assert.Equal("Output On", output.Text);
-                    Assert.True(form.Info.OutPut);
-                    Assert.Contains("OUT1", supply.Commands);
+                output.PerformClick();
+                Assert.Equal("Output On", output.Text);
+                Assert.True(form.Info.OutPut);
+                Assert.Contains("OUT1", supply.Commands);
 
-                    output.PerformClick();
-                    Assert.Equal("Output Off", output.Text);
-                    Assert.False(form.Info.OutPut);
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                output.PerformClick();
+                Assert.Equal("Output Off", output.Text);
+                Assert.False(form.Info.OutPut);
+            });
         }
 
         [Fact]
         public void ChartGetsThePolledPoints()
         {
-            using (SupplyStandIn supply = new SupplyStandIn())
+            Ui.WithProgram("", (form, supply) =>
             {
-                ViewTestForm form = Ui.StartProgram(supply.PortName);
-                try
+                ChartControl chart = Ui.Field<ChartControl>(form, "chart1");
+                Ui.WaitUntil(() =>
                 {
-                    ChartControl chart = Ui.Field<ChartControl>(form, "chart1");
-                    Ui.WaitUntil(() =>
-                    {
-                        Ui.Raise(form, "timer1_Tick");
-                        return chart.Series[3].Points.Count >= 3;
-                    });
+                    Ui.Raise(form, "timer1_Tick");
+                    return chart.Series[3].Points.Count >= 3;
+                });
 
-                    for (int i = 0; i < 4; i++)
-                        Assert.Equal(chart.Series[3].Points.Count, chart.Series[i].Points.Count);
-                }
-                finally
-                {
-                    Ui.Close(form);
-                }
-            }
+                for (int i = 0; i < 4; i++)
+                    Assert.Equal(chart.Series[3].Points.Count, chart.Series[i].Points.Count);
+            });
         }
 
         [Fact]

@@ -32,6 +32,26 @@ namespace ProgrammablePowerSupply.Tests
             return form;
         }
 
+        /// <summary>
+        /// Runs test on the main window started on the supply stand-in (started with options),
+        /// and closes both after.
+        /// </summary>
+        public static void WithProgram(string options, Action<ViewTestForm, SupplyStandIn> test)
+        {
+            using (SupplyStandIn supply = new SupplyStandIn(options))
+            {
+                ViewTestForm form = StartProgram(supply.PortName);
+                try
+                {
+                    test(form, supply);
+                }
+                finally
+                {
+                    Close(form);
+                }
+            }
+        }
+
         public static void Close(ViewTestForm form)
         {
             form.Info.Driver.Stop();

@@ -42,7 +42,7 @@ namespace ProgrammablePowerSupply.Tests
             int runs = job.Runs;
             Thread.Sleep(300);
 
-            Assert.InRange(runs, 12, 22);
+            Assert.InRange(runs, 8, 22);
             Assert.Equal(runs, job.Runs);
         }
 

@@ -20,7 +20,8 @@ namespace DevExpress.XtraGrid
 
     /// <summary>
     /// Shows the rows of its DataSource, reloaded when the list changes; a cell the user edits is
-    /// written back to its row, and a row the user adds is added to the list. The grid binds the
+    /// written back to its row, a row the user adds is added to the list and one the user deletes
+    /// is removed from it. The grid binds the
     /// list itself, since Mono's DataGridView shows bound rows late and adds a new row twice.
     /// </summary>
     public class GridControl : DataGridView, ISupportInitialize

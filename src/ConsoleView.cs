@@ -11,6 +11,9 @@ namespace ProgrammablePowerSupply
         public ConsoleView()
         {
             InitializeComponent();
+            // Mono's TextBox keeps its own edit menu as ContextMenu, which it shows before the
+            // ContextMenuStrip; dropping it lets a right-click open Save / Clear.
+            textBox.ContextMenu = null;
         }
 
         /// <summary>

@@ -103,6 +103,17 @@ namespace ProgrammablePowerSupply.Tests
             }
         }
 
+        /// <summary>
+        /// Right-clicks the Messages box, checks that the panel's menu opens and returns its item named text.
+        /// </summary>
+        static ToolStripItem MenuItemOfRightClick(ConsoleView view, string text)
+        {
+            ContextMenuStrip menu = Ui.Field<ContextMenuStrip>(view, "contextMenuStrip1");
+            Ui.RightClick(view.textBox);
+            Assert.True(menu.Visible, "the Messages menu is not shown");
+            return menu.Items.Cast<ToolStripItem>().First(i => i.Text == text);
+        }
+
         [Fact]
         public void MessagesPanelSavesToThePickedFileAndClears()
         {
@@ -118,10 +129,10 @@ namespace ProgrammablePowerSupply.Tests
                     Ui.Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                     Ui.Controls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
                 });
-                Ui.Field<ToolStripMenuItem>(view, "saveToolStripMenuItem").PerformClick();
+                MenuItemOfRightClick(view, "&Save").PerformClick();
                 Assert.Equal(view.textBox.Text, File.ReadAllText(path));
 
-                Ui.Field<ToolStripMenuItem>(view, "clearToolStripMenuItem").PerformClick();
+                MenuItemOfRightClick(view, "&Clear").PerformClick();
                 Assert.Equal("", view.textBox.Text);
             }
             finally

@@ -1,8 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -104,6 +106,29 @@ namespace ProgrammablePowerSupply.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Sends control the WM_CONTEXTMENU of a right-click at its top left corner. A menu that
+        /// runs a modal loop of its own, as Mono's edit menu of a TextBox does, is hidden after
+        /// milliseconds, so that the caller goes on and fails instead of hanging. That loop fires
+        /// no form timer, so the limit is a task that hides the menu's window through the UI thread.
+        /// </summary>
+        public static void RightClick(Control control, int milliseconds = 3000)
+        {
+            Point point = control.PointToScreen(new Point(5, 5));
+            object[] message = { Message.Create(control.Handle, 0x007B, control.Handle, (IntPtr)((point.Y << 16) | point.X)) };
+            using (System.Threading.CancellationTokenSource returned = new System.Threading.CancellationTokenSource())
+            {
+                Task.Delay(milliseconds, returned.Token).ContinueWith(t => control.BeginInvoke(new Action(() =>
+                {
+                    object menu = typeof(Control).GetField("context_menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                    ((Control)typeof(Menu).GetField("Wnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu))?.Hide();
+                })), TaskContinuationOptions.OnlyOnRanToCompletion);
+                control.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, message);
+                returned.Cancel();
+            }
+            Application.DoEvents();
         }
 
         /// <summary>

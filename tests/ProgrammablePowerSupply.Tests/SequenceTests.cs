@@ -52,6 +52,18 @@ namespace ProgrammablePowerSupply.Tests
             return supply.Commands.Where(c => c.StartsWith("VSET") || c.StartsWith("ISET")).ToList();
         }
 
+        /// <summary>
+        /// Checks the set values that reached the supply after the first skip. The stand-in
+        /// reports what it receives a little later than the sender returns, so this first waits
+        /// up to 2 s for as many as are expected.
+        /// </summary>
+        static void AssertSetValues(SupplyStandIn supply, IEnumerable<string> expected, int skip = 0)
+        {
+            for (int i = 0; i < 100 && SetValues(supply).Count < skip + expected.Count(); i++)
+                System.Threading.Thread.Sleep(20);
+            Assert.Equal(expected, SetValues(supply).Skip(skip));
+        }
+
         static List<string> Step(int u1, double i1, int u2, double i2)
         {
             return new List<string> { "VSET1:" + u1 + ".000", "ISET1:" + i1.ToString("0.000"), "VSET2:" + u2 + ".000", "ISET2:" + i2.ToString("0.000") };
@@ -75,7 +87,7 @@ namespace ProgrammablePowerSupply.Tests
 
                 Assert.Equal(3, offered);
                 List<string> pass = Step(3, 0.3, 4, 0.4).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                Assert.Equal(pass.Concat(pass), SetValues(supply));
+                AssertSetValues(supply, pass.Concat(pass));
                 Assert.Equal(0, form.Info.SequencingRepetitions);
                 TextBox messages = Ui.Field<ConsoleView>(form, "consoleView2").textBox;
                 Ui.WaitUntil(() => messages.Text.Contains("SequenceRunning Step: 3"));
@@ -105,7 +117,7 @@ namespace ProgrammablePowerSupply.Tests
 
                 Assert.False(asked);
                 List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                Assert.Equal(pass.Concat(pass), SetValues(supply));
+                AssertSetValues(supply, pass.Concat(pass));
                 Assert.Equal(0, form.Info.SequencingRepetitions);
             });
         }
@@ -126,7 +138,7 @@ namespace ProgrammablePowerSupply.Tests
                 WaitUntilStopped(form);
 
                 List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
-                Assert.Equal(pass, SetValues(supply).Skip(sent));
+                AssertSetValues(supply, pass, sent);
             });
         }
 
@@ -142,7 +154,7 @@ namespace ProgrammablePowerSupply.Tests
                 Assert.Equal(2, Run(form, 1, 1, 2));
                 WaitUntilStopped(form);
 
-                Assert.Equal(new[] { "VSET2:2.000", "ISET2:0.200" }.Concat(Step(5, 0.5, 6, 0.6)), SetValues(supply));
+                AssertSetValues(supply, new[] { "VSET2:2.000", "ISET2:0.200" }.Concat(Step(5, 0.5, 6, 0.6)));
             });
         }
 
@@ -156,7 +168,7 @@ namespace ProgrammablePowerSupply.Tests
                 Run(form, 1, 1, 2);
                 WaitUntilStopped(form);
 
-                Assert.Equal(new[] { "VSET1:1.000", "ISET1:0.100", "VSET1:3.000", "ISET1:0.300" }, SetValues(supply));
+                AssertSetValues(supply, new[] { "VSET1:1.000", "ISET1:0.100", "VSET1:3.000", "ISET1:0.300" });
             });
         }
 

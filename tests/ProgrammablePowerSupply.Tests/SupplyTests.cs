@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
@@ -32,15 +34,44 @@ namespace ProgrammablePowerSupply.Tests
         }
 
         /// <summary>
-        /// Lets the timers refresh the window until the gauge reads text.
+        /// What a channel's gauges and lamps show: voltage, current and the lit lamps.
         /// </summary>
-        static void WaitForGauge(ViewTestForm form, string name, string text)
+        static string Reading(ViewTestForm form, int channel)
+        {
+            return Gauge(form, "dGVoltage" + channel) + " V " + Gauge(form, "dGCurrent" + channel) + " A"
+                + (Lamp(form, "stateIndicatorCV0" + channel) == 1 ? " CV" : "")
+                + (Lamp(form, "stateIndicatorCC0" + channel) == 1 ? " CC" : "");
+        }
+
+        /// <summary>
+        /// Lets the timers refresh the window until shown() returns text. The poll thread fills
+        /// a channel's readings and mode one after another, so what is checked together is
+        /// waited for together.
+        /// </summary>
+        static void WaitFor(ViewTestForm form, Func<string> shown, string text)
         {
             Ui.WaitUntil(() =>
             {
                 Ui.Raise(form, "timerRefresh_Tick");
-                return Gauge(form, name) == text;
+                return shown() == text;
             });
+        }
+
+        /// <summary>
+        /// Types the set values of both channels, clicks their Set buttons and turns the output on.
+        /// </summary>
+        static void SetAndTurnOn(ViewTestForm form, string voltage1, string current1, string voltage2, string current2)
+        {
+            Type(form, "spVoltage1", voltage1);
+            Ui.Click(form, "btnVSET1");
+            Type(form, "spCurrent1", current1);
+            Ui.Click(form, "btnISET1");
+            Type(form, "spVoltage2", voltage2);
+            Ui.Click(form, "btnVSET2");
+            Type(form, "spCurrent2", current2);
+            Ui.Click(form, "btnISET2");
+            Ui.Raise(form, "timerRefresh_Tick");
+            Ui.Click(form, "btnOutput");
         }
 
         [Fact]
@@ -48,32 +79,15 @@ namespace ProgrammablePowerSupply.Tests
         {
             Ui.WithProgram("", (form, supply) =>
             {
-                Type(form, "spVoltage1", "5");
-                Ui.Click(form, "btnVSET1");
-                Type(form, "spCurrent1", "1");
-                Ui.Click(form, "btnISET1");
-                Ui.Raise(form, "timerRefresh_Tick");
-                Ui.Click(form, "btnOutput");
-                WaitForGauge(form, "dGVoltage1", "5.00");
-                Assert.Equal("0.500", Gauge(form, "dGCurrent1"));
+                SetAndTurnOn(form, "5", "1", "12.5", "2");
+                WaitFor(form, () => Reading(form, 1), "5.00 V 0.500 A CV");
                 Assert.Equal("5.00", Gauge(form, "dgSetVoltage1"));
-                Assert.Equal(1, Lamp(form, "stateIndicatorCV01"));
-                Assert.Equal(0, Lamp(form, "stateIndicatorCC01"));
+                WaitFor(form, () => Reading(form, 2), "12.50 V 1.250 A CV");
+                Ui.WaitUntil(() => supply.Commands.Contains("VSET2:12.500"));
 
                 Type(form, "spCurrent1", "0.2");
                 Ui.Click(form, "btnISET1");
-                WaitForGauge(form, "dGCurrent1", "0.200");
-                Assert.Equal("2.00", Gauge(form, "dGVoltage1"));
-                Assert.Equal(0, Lamp(form, "stateIndicatorCV01"));
-                Assert.Equal(1, Lamp(form, "stateIndicatorCC01"));
-
-                Type(form, "spVoltage2", "12.5");
-                Ui.Click(form, "btnVSET2");
-                Type(form, "spCurrent2", "2");
-                Ui.Click(form, "btnISET2");
-                WaitForGauge(form, "dGVoltage2", "12.50");
-                Assert.Equal("1.250", Gauge(form, "dGCurrent2"));
-                Assert.Contains("VSET2:12.500", supply.Commands);
+                WaitFor(form, () => Reading(form, 1), "2.00 V 0.200 A CC");
                 Assert.Equal("isolated", Gauge(form, "dGStatus"));
             });
         }
@@ -85,7 +99,7 @@ namespace ProgrammablePowerSupply.Tests
         {
             Ui.WithProgram("--tracking " + tracking, (form, supply) =>
             {
-                WaitForGauge(form, "dGStatus", status);
+                WaitFor(form, () => Gauge(form, "dGStatus"), status);
                 Type(form, "spVoltage2", "7");
                 Ui.Click(form, "btnVSET2");
 
@@ -109,7 +123,7 @@ namespace ProgrammablePowerSupply.Tests
                 output.PerformClick();
                 Assert.Equal("Output On", output.Text);
                 Assert.True(form.Info.OutPut);
-                Assert.Contains("OUT1", supply.Commands);
+                Ui.WaitUntil(() => supply.Commands.Contains("OUT1"));
 
                 output.PerformClick();
                 Assert.Equal("Output Off", output.Text);
@@ -122,15 +136,19 @@ namespace ProgrammablePowerSupply.Tests
         {
             Ui.WithProgram("", (form, supply) =>
             {
+                SetAndTurnOn(form, "5", "1", "12.5", "2");
                 ChartControl chart = Ui.Field<ChartControl>(form, "chart1");
+                // Current1, Voltage1, Current2, Voltage2: once the supply has settled, every point
+                // that a tick draws is the channel's reading.
+                double[] readings = { 0.5, 5.0, 1.25, 12.5 };
                 Ui.WaitUntil(() =>
                 {
                     Ui.Raise(form, "timer1_Tick");
-                    return chart.Series[3].Points.Count >= 3;
+                    return Enumerable.Range(0, 4).All(i => chart.Series[i].Points.Count > 0 && chart.Series[i].Points.Last().Value == readings[i]);
                 });
 
-                for (int i = 0; i < 4; i++)
-                    Assert.Equal(chart.Series[3].Points.Count, chart.Series[i].Points.Count);
+                Assert.Equal(chart.Series[0].Points.Count, chart.Series[1].Points.Count);
+                Assert.Equal(chart.Series[2].Points.Count, chart.Series[3].Points.Count);
             });
         }
 

@@ -76,6 +76,14 @@ namespace ProgrammablePowerSupply.Tests
             form.SequencingDataTable.Rows.Add(3, 5.0, 0.5, 6.0, 0.6, duration);
         }
 
+        /// <summary>
+        /// The set values of the three steps AddSteps adds, in order.
+        /// </summary>
+        static List<string> StepsAdded()
+        {
+            return Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+        }
+
         [Fact]
         public void RunSendsTheChosenStepsForEachRepetition()
         {
@@ -116,7 +124,7 @@ namespace ProgrammablePowerSupply.Tests
                 }
 
                 Assert.False(asked);
-                List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                List<string> pass = StepsAdded();
                 AssertSetValues(supply, pass.Concat(pass));
                 Assert.Equal(0, form.Info.SequencingRepetitions);
             });
@@ -137,7 +145,7 @@ namespace ProgrammablePowerSupply.Tests
                 Run(form, 1, 1, 3);
                 WaitUntilStopped(form);
 
-                List<string> pass = Step(1, 0.1, 2, 0.2).Concat(Step(3, 0.3, 4, 0.4)).Concat(Step(5, 0.5, 6, 0.6)).ToList();
+                List<string> pass = StepsAdded();
                 AssertSetValues(supply, pass, sent);
             });
         }

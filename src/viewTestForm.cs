@@ -53,6 +53,9 @@ namespace ProgrammablePowerSupply
         private ConsoleView consoleView2;
 
         MicroStopwatch watch = new MicroStopwatch();
+        // The sequence's runner, and the number of aborts, which tells a runner that it was aborted.
+        Task sequenceTask;
+        volatile int sequenceRun;
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.LabelControl labelControl1;
@@ -1590,22 +1593,28 @@ namespace ProgrammablePowerSupply
                         //store the steps for this run
                         Info.SequencingSteps = SaveSteps();
                     }
+                    dlg.Dispose();
                 }
 
                 // This is set before the task starts, so a second call returns at the Running
                 // check instead of starting another run.
                 Info.EngineStatue = EngineStatus.Running;
+                // The runner ends once an abort has changed sequenceRun, and a new runner waits
+                // until an aborted one has ended its step.
+                int run = sequenceRun;
+                Task previous = sequenceTask;
 
                 //开始运行序列
-                Task.Factory.StartNew(() =>
+                sequenceTask = Task.Factory.StartNew(() =>
                 //现在开始任务
                 {
+                    if (previous != null)
+                        Task.WaitAny(previous);
                     SetType type;
                     // While suspended, the inner loop is skipped and the count is kept, so this
-                    // loop polls every 100 ms. After an abort the status is Stopped, so each pass
-                    // skips the steps and decrements, draining the count to zero without sending
-                    // anything.
-                    while (Info.SequencingRepetitions > 0)
+                    // loop polls every 100 ms. After an abort it ends, leaving the count and the
+                    // status to the abort and to any newer run.
+                    while (run == sequenceRun && Info.SequencingRepetitions > 0)
                     {
                         // Resumes at the later of the chosen first step and the index saved at
                         // pause. SequenceStart is 1-based, hence the -1. SequenceLast goes back to
@@ -1615,7 +1624,7 @@ namespace ProgrammablePowerSupply
                         // SequenceEnd is an exclusive bound on the 0-based index, so it names the
                         // last step 1-based. With MinP 2 and MaxP 4, j runs 1, 2, 3, which are
                         // grid steps 2 to 4.
-                        while (Info.EngineStatue == EngineStatus.Running && j < Info.SequenceEnd)
+                        while (run == sequenceRun && Info.EngineStatue == EngineStatus.Running && j < Info.SequenceEnd)
                         {
                             watch.Reset();
                             watch.Start();
@@ -1689,7 +1698,7 @@ namespace ProgrammablePowerSupply
                             // if stopped - wait to start again
                             Thread.Sleep(100);
                         }
-                        else
+                        else if (run == sequenceRun)
                         {
                             --Info.SequencingRepetitions;
                             Info.SequenceLast = 0;
@@ -1697,12 +1706,13 @@ namespace ProgrammablePowerSupply
                     }
 
                     // make executing false
-                    Info.EngineStatue = EngineStatus.Stopped;
+                    if (run == sequenceRun)
+                        Info.EngineStatue = EngineStatus.Stopped;
                 }, TaskCreationOptions.LongRunning);
             }
             catch (Exception ex)
             {
-
+                Console.WriteLine("Can not run the sequence: " + ex.Message);
             }
         }
 
@@ -1710,9 +1720,11 @@ namespace ProgrammablePowerSupply
         {
             // The task notices this only between steps, so the step in progress, including its
             // sleep, finishes first. Clearing SequenceLast makes the next run start at
-            // SequenceStart.
+            // SequenceStart, and with no repetitions left the next Run shows the dialog.
+            sequenceRun++;
             Info.EngineStatue = EngineStatus.Stopped;
             Info.SequenceLast = 0;
+            Info.SequencingRepetitions = 0;
         }
 
         public void PauseSequence()
@@ -2004,8 +2016,8 @@ namespace ProgrammablePowerSupply
                     if (j1 < this.chart1.Series[2 * ch].Points.Count) j1--;
 
                     // The count of old points was taken before this append, so the removal below
-                    // touches only earlier points. The full Values lists are appended on every
-                    // tick.
+                    // touches only earlier points. Reading Values drains the samples, so each tick
+                    // appends only those taken since the last one.
                     AddPoints(this.chart1.Series[2 * ch], Us);
                     AddPoints(this.chart1.Series[2 * ch + 1], Is);
 

@@ -135,18 +135,19 @@ namespace ProgrammablePowerSupply.Tests
         {
             Ui.WithProgram("", (form, supply) =>
             {
-                AddSteps(form, 0.3);
+                AddSteps(form, 1.0);
                 Run(form, 3, 1, 3);
-                Ui.WaitUntil(() => SetValues(supply).Contains("VSET1:3.000"));
-                Menu(form, "&Abort");
-                Ui.WaitUntil(() => form.Info.SequencingRepetitions == 0);
+                Ui.WaitUntil(() => SetValues(supply).Contains("ISET2:0.200"));
                 int sent = SetValues(supply).Count;
+                Menu(form, "&Abort");
 
+                // Run at once, while the aborted runner still waits out its step.
                 Run(form, 1, 1, 3);
                 WaitUntilStopped(form);
 
                 List<string> pass = StepsAdded();
                 AssertSetValues(supply, pass, sent);
+                Assert.Equal(0, form.Info.SequencingRepetitions);
             });
         }
 

@@ -6,6 +6,7 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGauges.Win.Gauges.State;
+using ProgrammablePowerSupply.Utils;
 using Xunit;
 
 namespace ProgrammablePowerSupply.Tests
@@ -150,6 +151,13 @@ namespace ProgrammablePowerSupply.Tests
                 Assert.Equal(chart.Series[0].Points.Count, chart.Series[1].Points.Count);
                 Assert.Equal(chart.Series[2].Points.Count, chart.Series[3].Points.Count);
             });
+        }
+
+        [Fact]
+        public void ReplyLosesItsLineBreaksAndKeepsItsText()
+        {
+            Assert.Equal("1100", StringHelper.RemoveNewLine("11\r0\n0"));
+            Assert.Equal(@"a\rb", StringHelper.RemoveNewLine(@"a\rb"));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -308,8 +309,8 @@ namespace ProgrammablePowerSupply.PowerSimLib
                 {
                     writer = new StreamWriter(logfilename, true, System.Text.Encoding.Default);
                     // Columns follow the header: time as HH:mm:ss.fff, then current and voltage of
-                    // device 0, then of device 1.
-                    writer.WriteLine(string.Format("{0},{1},{2},{3},{4}", DateTime.Now.ToString("HH:mm:ss.fff"),
+                    // device 0, then of device 1, with '.' as decimal point in every culture.
+                    writer.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4}", DateTime.Now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture),
                         Devices[0].IOUT.Value, Devices[0].VOUT.Value, Devices[1].IOUT.Value, Devices[1].VOUT.Value));
                     writer.Close();
                 }

@@ -63,8 +63,7 @@ namespace ProgrammablePowerSupply
 
         /// <summary>
         /// Does nothing if already Running. The job is registered and the manager started before
-        /// prepare runs. If prepare fails, the job stays registered while its status is not
-        /// Running, so another Start calls AddJob again.
+        /// prepare runs. If prepare fails, the job is removed again.
         /// </summary>
         public virtual void Start()
         {
@@ -78,11 +77,15 @@ namespace ProgrammablePowerSupply
                 status=TaskStatus.Running;
                 Enabled = true;
             }
+            else
+            {
+                JobManager.GetInstance().RemoveJob(this);
+            }
         }
 
         /// <summary>
-        /// Does nothing while Stoped, which is also the initial status. A job whose prepare failed
-        /// is therefore never removed here.
+        /// Does nothing while Stoped, which is also the initial status, and the status after a
+        /// failed prepare.
         /// </summary>
         public virtual void Stop()
         {

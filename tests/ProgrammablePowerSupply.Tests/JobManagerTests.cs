@@ -35,7 +35,7 @@ namespace ProgrammablePowerSupply.Tests
         {
             CountingJob job = new CountingJob { Interval = 50 };
             job.Start();
-            // Added again, as a second Start after a failed prepare would: it is kept once.
+            // Added again: it is kept once.
             JobManager.GetInstance().AddJob(job);
             Thread.Sleep(1000);
             job.Stop();

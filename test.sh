@@ -10,7 +10,9 @@ dotnet build tests/ProgrammablePowerSupply.Tests -nologo -v q
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$bin"/
 
 set +e
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1700x1000x24" \
+# -noreset: Xvfb resets when its last client leaves, and a connection made during that reset
+# fails, so Mono could not open the display at random.
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1700x1000x24 -noreset" \
     env LD_PRELOAD="$root/stubs/ptyshim/libptyshim.so" \
     mono "$bin/xunit.console.exe" "$bin/ProgrammablePowerSupply.Tests.dll" -noappdomain -parallel none "$@" |
     tee "$bin/results.txt"

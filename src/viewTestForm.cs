@@ -1989,15 +1989,15 @@ namespace ProgrammablePowerSupply
                 if (n > 0)
                 {
                     DateTime LastTime = x2[n-1].Time;
-                    SeriesPoint[] Us = new SeriesPoint[n];
                     SeriesPoint[] Is = new SeriesPoint[n];
+                    SeriesPoint[] Us = new SeriesPoint[n];
                     for (int j = 0; j < n; j++)
                     {
                         // IOUT samples go to series 2*ch (Current1/Current2), and VOUT samples go
                         // to series 2*ch+1 (Voltage1/Voltage2). The loop stops at the shorter
                         // list, so the pairs stay aligned by index.
-                        Us[j] = new SeriesPoint(x1[j].Time, x1[j].Value);
-                        Is[j] = new SeriesPoint(x2[j].Time, x2[j].Value);
+                        Is[j] = new SeriesPoint(x1[j].Time, x1[j].Value);
+                        Us[j] = new SeriesPoint(x2[j].Time, x2[j].Value);
                     }
                     // The chart keeps a 100-second window ending at the newest voltage sample.
                     DateTime tEnd = LastTime.AddSeconds(-100);
@@ -2018,8 +2018,8 @@ namespace ProgrammablePowerSupply
                     // The count of old points was taken before this append, so the removal below
                     // touches only earlier points. Reading Values drains the samples, so each tick
                     // appends only those taken since the last one.
-                    AddPoints(this.chart1.Series[2 * ch], Us);
-                    AddPoints(this.chart1.Series[2 * ch + 1], Is);
+                    AddPoints(this.chart1.Series[2 * ch], Is);
+                    AddPoints(this.chart1.Series[2 * ch + 1], Us);
 
                    // 移除过老的值
                     if (j1 > 0)

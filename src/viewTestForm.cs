@@ -1631,10 +1631,10 @@ namespace ProgrammablePowerSupply
                             Console.WriteLine("SequenceRunning Step: "+Info.SequencingSteps[j].index);
                             
                             //根据指令设置电压和电流
-                            Info.Devices[0].VSET.SetValue = Convert.ToDouble(Info.SequencingSteps[j].Uset1);
-                            Info.Devices[0].ISET.SetValue = Convert.ToDouble(Info.SequencingSteps[j].Iset1);                           
-                            Info.Devices[1].VSET.SetValue = Convert.ToDouble(Info.SequencingSteps[j].Uset2);
-                            Info.Devices[1].ISET.SetValue = Convert.ToDouble(Info.SequencingSteps[j].Iset2);
+                            Info.Devices[0].VSET.SetValue = Info.SequencingSteps[j].Uset1;
+                            Info.Devices[0].ISET.SetValue = Info.SequencingSteps[j].Iset1;                           
+                            Info.Devices[1].VSET.SetValue = Info.SequencingSteps[j].Uset2;
+                            Info.Devices[1].ISET.SetValue = Info.SequencingSteps[j].Iset2;
                             // In SER or PARA mode only channel 1's values are sent, and PARA wins
                             // when both flags are set. Channel 2 values from the row are stored in
                             // Devices[1] but not sent.
@@ -1677,7 +1677,6 @@ namespace ProgrammablePowerSupply
                                 }
                             }                        
                             watch.Stop();
-                            int runtime = (int)watch.ElapsedMilliseconds;
 
                             // The time spent sending this step counts toward its duration. With
                             // Duration 2 and 120 ms spent, sleeptime is 1880 and the sleep is 1875
@@ -1754,7 +1753,7 @@ namespace ProgrammablePowerSupply
                 s.Duration = Convert.ToDouble(row.ItemArray[5]);
                 return s;
             }
-            catch (Exception ex)
+            catch (Exception)
             { 
                 return null;
             }
@@ -1877,7 +1876,7 @@ namespace ProgrammablePowerSupply
                     }
                 }
             }
-            catch (System.Threading.ThreadStateException ex)
+            catch (System.Threading.ThreadStateException)
             {
             }
         }
@@ -2038,7 +2037,7 @@ namespace ProgrammablePowerSupply
                 }
                 this.chart1.RefreshData();
             }
-            catch (Exception ex)
+            catch (Exception)
             { }
         }
         private void AddPoints(Series series, SeriesPoint[] pointsToUpdate)

@@ -420,7 +420,6 @@ namespace ProgrammablePowerSupply.PowerSimLib
             if (value == -1)
                 return;
             Value = value;          
-            long tik = DateTime.Now.ToBinary();
 
             SamplePoint p = new SamplePoint();
             // Each point is stamped with local time when it is added, not when it is read.
